@@ -98,7 +98,7 @@ namespace EReceteDeneme.Business
 				// the transport element is replaced by one that sends through a fixed proxy
 				// instead of the system default proxy. The earlier settings are repeated because
 				// this is a fresh object.
-				if (ConfigurationManager.AppSettings["Customer"]?.ToString()?.ToUpper().Contains("RALDALIX") == true)
+				if (ConfigurationManager.AppSettings["Customer"]?.ToString()?.ToUpperInvariant().Contains("RALDALIX") == true)
 				{
 					httpsBindingElement = new HttpsTransportBindingElement();
 					httpsBindingElement.MaxReceivedMessageSize = 999999999;
@@ -1254,7 +1254,7 @@ namespace EReceteDeneme.Business
 			// can be incomplete if the writer has not flushed yet.
 			using (StringWriter writer = new StringWriter())
 			{
-				using (System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(writer))
+				using (System.Xml.XmlWriter xmlWriter = System.Xml.XmlWriter.Create(writer, new System.Xml.XmlWriterSettings { OmitXmlDeclaration = true }))
 				{
 					serializer.Serialize(xmlWriter, imzaliEreceteTaniBilgisi);
 					MyXML = writer.ToString();

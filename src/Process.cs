@@ -258,7 +258,7 @@ namespace EReceteDeneme.Business
 							KirmiziReceteIlacListesiSorgula(file);
 							break;
 						case "KIRMIZIRECETEYURTDISIILACLISTESISORGULA":
-							KirimiziReceteYurtdisiIlacListesiSorgula(file);
+							KirmiziReceteYurtdisiIlacListesiSorgula(file);
 							break;
 						case "TURUNCURECETEILACLISTESISORGULA":
 							TuruncuReceteIlacListesiSorgula(file);
@@ -444,7 +444,7 @@ namespace EReceteDeneme.Business
 
 			ProcessResponse(file, response);
 		}
-		public void KirimiziReceteYurtdisiIlacListesiSorgula(string file)
+		public void KirmiziReceteYurtdisiIlacListesiSorgula(string file)
 		{
 			string srgData = File.ReadAllText(file);
 			string[] srgPart = srgData.Replace("\t", "").Replace("\n", "").Split('\r');
@@ -858,7 +858,7 @@ namespace EReceteDeneme.Business
 					}
 				}
 
-				ereceteDVO reseteDVO = new draleVio.ERecete.ReceteServis.ereceteDVO
+				ereceteDVO receteDVO = new draleVio.ERecete.ReceteServis.ereceteDVO
 				{
 					tesisKodu = EReceteBilgisi.TesisKodu,
 					doktorBransKodu = EReceteBilgisi.DoktorBransKodu,
@@ -886,7 +886,7 @@ namespace EReceteDeneme.Business
 				{
 					doktorTcKimlikNo = EReceteBilgisi.DoktorTcKimlikNo,
 					tesisKodu = EReceteBilgisi.TesisKodu,
-					ereceteDVO = reseteDVO
+					ereceteDVO = receteDVO
 				};
 				// This call runs before the send, so it happens even when ereceteGiris later
 				// fails.

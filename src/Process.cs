@@ -70,7 +70,7 @@ namespace EReceteDeneme.Business
 
 				// The endpoints speak SOAP 1.1 with WS-Addressing 1.0, and requests are written as
 				// UTF-8.
-				System.ServiceModel.Channels.TextMessageEncodingBindingElement bindingElement = new TextMessageEncodingBindingElement();
+				TextMessageEncodingBindingElement bindingElement = new TextMessageEncodingBindingElement();
 				bindingElement.MaxReadPoolSize = 64;
 				bindingElement.MaxWritePoolSize = 16;
 				bindingElement.MessageVersion = MessageVersion.Soap11WSAddressing10;
@@ -80,7 +80,7 @@ namespace EReceteDeneme.Business
 				// tables and nesting depth keep small limits. A reply that exceeds one of those
 				// limits fails to deserialize.
 				bindingElement.ReaderQuotas = new System.Xml.XmlDictionaryReaderQuotas();
-				bindingElement.ReaderQuotas.MaxStringContentLength = 2147483647;
+				bindingElement.ReaderQuotas.MaxStringContentLength = int.MaxValue;
 				bindingElement.ReaderQuotas.MaxArrayLength = 16384;
 				bindingElement.ReaderQuotas.MaxBytesPerRead = 20480;
 				bindingElement.ReaderQuotas.MaxNameTableCharCount = 16384;
@@ -98,7 +98,7 @@ namespace EReceteDeneme.Business
 				// the transport element is replaced by one that sends through a fixed proxy
 				// instead of the system default proxy. The earlier settings are repeated because
 				// this is a fresh object.
-				if (ConfigurationManager.AppSettings["Customer"]?.ToString()?.ToUpperInvariant().Contains("RALDALIX") == true)
+				if (ConfigurationManager.AppSettings["Customer"]?.ToUpperInvariant().Contains("RALDALIX") == true)
 				{
 					httpsBindingElement = new HttpsTransportBindingElement();
 					httpsBindingElement.MaxReceivedMessageSize = 999999999;
@@ -114,8 +114,8 @@ namespace EReceteDeneme.Business
 
 				// The app settings URLYardimici and URLRecete override the production endpoints.
 				// When a setting is absent, the built-in address is used.
-				string URLYardimici = ConfigurationManager.AppSettings["URLYardimici"] == null ? "https://medeczane.sgk.gov.tr/medula/eczane/saglikTesisiYardimciIslemleriWS" : ConfigurationManager.AppSettings["URLYardimici"].ToString();
-				string URLRecete = ConfigurationManager.AppSettings["URLRecete"] == null ? "https://medeczane.sgk.gov.tr/medula/eczane/saglikTesisiReceteIslemleriWS" : ConfigurationManager.AppSettings["URLRecete"].ToString();
+				string URLYardimici = ConfigurationManager.AppSettings["URLYardimici"] == null ? "https://medeczane.sgk.gov.tr/medula/eczane/saglikTesisiYardimciIslemleriWS" : ConfigurationManager.AppSettings["URLYardimici"];
+				string URLRecete = ConfigurationManager.AppSettings["URLRecete"] == null ? "https://medeczane.sgk.gov.tr/medula/eczane/saglikTesisiReceteIslemleriWS" : ConfigurationManager.AppSettings["URLRecete"];
 				// Test mode wins over both the app settings and the defaults.
 				if (Test)
 				{
@@ -953,13 +953,13 @@ namespace EReceteDeneme.Business
 			// The temp name is the time of day in milliseconds, with the decimal separator made
 			// safe. For example, 45296123.456 becomes "45296123_456.tmp", placed in the directory
 			// of the entry executable.
-			string EReceteFileName = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location.ToString().Replace(@"draleVio.exe", "")) + @"\" + DateTime.Now.TimeOfDay.TotalMilliseconds.ToString().Replace(",", "_").Replace(".", "_") + ".tmp";
+			string EReceteFileName = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location.Replace(@"draleVio.exe", "")) + @"\" + DateTime.Now.TimeOfDay.TotalMilliseconds.ToString().Replace(",", "_").Replace(".", "_") + ".tmp";
 			if (File.Exists(EReceteFileName))
 			{
 				File.Delete(EReceteFileName);
 			}
 
-			File.WriteAllText(EReceteFileName, SIL_IMZA.ToString());
+			File.WriteAllText(EReceteFileName, SIL_IMZA);
 
 			EReceteDeneme.EImza.Forms.FrmImzala frmImzala = new EReceteDeneme.EImza.Forms.FrmImzala(EReceteFileName);
 
@@ -1172,7 +1172,7 @@ namespace EReceteDeneme.Business
 			// only a null result.
 			if (EReceteBilgisi != null)
 			{
-				string EReceteFileName = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location.ToString().Replace(@"draleVio.exe", "")) + @"\" + DateTime.Now.TimeOfDay.TotalMilliseconds.ToString().Replace(",", "_").Replace(".", "_") + ".tmp";
+				string EReceteFileName = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location.Replace(@"draleVio.exe", "")) + @"\" + DateTime.Now.TimeOfDay.TotalMilliseconds.ToString().Replace(",", "_").Replace(".", "_") + ".tmp";
 				if (File.Exists(EReceteFileName))
 				{
 					File.Delete(EReceteFileName);

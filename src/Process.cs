@@ -179,7 +179,7 @@ namespace EReceteDeneme.Business
 				{
 					File.Delete(queryfile);
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
 					// ignored
 				}
@@ -214,7 +214,7 @@ namespace EReceteDeneme.Business
 				{
 					File.Delete(queryfile);
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
 					// ignored
 				}
@@ -364,13 +364,13 @@ namespace EReceteDeneme.Business
 						{
 							File.Delete(file);
 						}
-						catch (Exception exx)
+						catch (Exception)
 						{
 							// ignored
 						}
 					}
 				}
-				catch (Exception exx) { }
+				catch (Exception) { }
 			}
 		}
 

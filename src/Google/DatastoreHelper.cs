@@ -68,7 +68,7 @@ namespace EReceteDeneme.Google
 				}
 				request.GetResponse().Close();
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				// ignored
 			}
